@@ -1,0 +1,11 @@
+using WebFactoryListProvider ;
+namespace SystemHelpers
+{
+    public static class ListProviderLocator
+    {
+        public static IListProvider Lookup(string name)
+        {
+            return ObjectLocator.Container.Resolve(typeof(IListProvider), name) as IListProvider;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.Unity.Configuration;
+using System.Configuration;
+
+
+namespace SystemHelpers
+{
+    public static class ObjectLocator
+    {
+        private static IUnityContainer container;
+        private static object lockObject = new object () ;
+
+        public static void Initialize(IUnityContainer unityContainer)
+        {
+            container = unityContainer;
+        }
+
+        public static IUnityContainer Container
+        {
+            get
+            {
+                if (container == null)
+                {
+                    lock (lockObject)
+                    {
+                        if (container == null)
+                        {
+                            container = new UnityContainer();
+                            UnityConfigurationSection section =
+                              (UnityConfigurationSection)ConfigurationManager.GetSection("unity");
+                            
+                            if (section != null)
+                            {
+                                if (section.Containers.Default != null)
+                                {
+                                    section.Containers.Default.Configure(container);
+                                }
+                            }
+
+                        }
+                    }
+                }
+
+                return container;
+            }
+        }
+    }
+}
