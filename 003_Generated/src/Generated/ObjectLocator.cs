@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.Configuration;
 using System.Configuration;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using SystemTime;
+using TimeOffsetContractGroup = SystemTime.TimeOffsetContractGroup;
 using SystemTime.TimeOffsetServiceAgent.SystemTimeOffsetService;
 using System.Text;
 
