@@ -19,8 +19,8 @@ namespace BackEnd.Tests
 
         private void Open(bool serviceListening)
         {
-            // The service must not wait for the tool's UI thread, which waits for the service
-            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
+            // As the tool's Program does
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             if (serviceListening) host.Open();
             form = new TimeShiftApplicator();
             form.Show();

@@ -11,6 +11,8 @@ namespace TimeOffsetTool
         [STAThread]
         static void Main()
         {
+            // Under Mono a service call made on a thread with the Windows Forms context can wait for that thread
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new TimeShiftApplicator());
