@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SystemHelpers;
@@ -48,6 +50,22 @@ namespace BackEnd.Tests
         public void ListProviderLocatorFindsTheProviderByItsName()
         {
             Assert.IsType<SizeListProvider>(ListProviderLocator.Lookup("sizes"));
+
+            // Threads that meet the container on its first use all find it configured
+            for (int round = 0; round < 50; round++)
+            {
+                ObjectLocator.Initialize(null);
+                Barrier start = new Barrier(4);
+                Task<IListProvider>[] lookups = Enumerable.Range(0, 4).Select(i => Task.Factory.StartNew(() =>
+                {
+                    start.SignalAndWait();
+                    return ListProviderLocator.Lookup("sizes");
+                }, TaskCreationOptions.LongRunning)).ToArray();
+                foreach (Task<IListProvider> lookup in lookups)
+                {
+                    Assert.IsType<SizeListProvider>(lookup.Result);
+                }
+            }
         }
 
         [Fact]

@@ -7,7 +7,7 @@ namespace SystemHelpers
 {
     public static class ObjectLocator
     {
-        private static IUnityContainer container;
+        private static volatile IUnityContainer container;
         private static object lockObject = new object () ;
 
         public static void Initialize(IUnityContainer unityContainer)
@@ -25,7 +25,7 @@ namespace SystemHelpers
                     {
                         if (container == null)
                         {
-                            container = new UnityContainer();
+                            IUnityContainer unityContainer = new UnityContainer();
                             UnityConfigurationSection section =
                               (UnityConfigurationSection)ConfigurationManager.GetSection("unity");
                             
@@ -33,10 +33,10 @@ namespace SystemHelpers
                             {
                                 if (section.Containers.Default != null)
                                 {
-                                    section.Containers.Default.Configure(container);
+                                    section.Containers.Default.Configure(unityContainer);
                                 }
                             }
-
+                            container = unityContainer;
                         }
                     }
                 }
