@@ -18,7 +18,7 @@ namespace TimeOffsetBusinessLogic
 
         public Response CalculateTimeShift(DateTime userDateTime,DateTime currentTime)
         {
-            bool isFuture = false;
+            bool isPast = false;
             TimeSpan diff;
             Response result = new Response();
 
@@ -31,10 +31,10 @@ namespace TimeOffsetBusinessLogic
             {
                 // The time entered by the user is in the past.
                 diff = userDateTime.Subtract(currentTime);
-                isFuture = true;
+                isPast = true;
             }
             result.Value = Convert.ToDecimal(diff.TotalMinutes);
-            result.Result = isFuture;
+            result.Result = isPast;
             return result;
         }
     }
