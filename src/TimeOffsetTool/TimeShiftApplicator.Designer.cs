@@ -36,7 +36,7 @@ namespace TimeOffsetTool
             this.ExitButton = new System.Windows.Forms.Button();
             this.CalculateButton = new System.Windows.Forms.Button();
             this.MainPanel = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.MinutesValueLabel = new System.Windows.Forms.Label();
             this.HoursValueLabel = new System.Windows.Forms.Label();
             this.DaysValueLabel = new System.Windows.Forms.Label();
             this.MinutesValue = new System.Windows.Forms.TextBox();
@@ -110,7 +110,7 @@ namespace TimeOffsetTool
             // 
             // MainPanel
             // 
-            this.MainPanel.Controls.Add(this.label1);
+            this.MainPanel.Controls.Add(this.MinutesValueLabel);
             this.MainPanel.Controls.Add(this.HoursValueLabel);
             this.MainPanel.Controls.Add(this.DaysValueLabel);
             this.MainPanel.Controls.Add(this.MinutesValue);
@@ -131,14 +131,14 @@ namespace TimeOffsetTool
             this.MainPanel.Size = new System.Drawing.Size(446, 274);
             this.MainPanel.TabIndex = 8;
             // 
-            // label1
+            // MinutesValueLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(415, 100);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(15, 13);
-            this.label1.TabIndex = 16;
-            this.label1.Text = "m";
+            this.MinutesValueLabel.AutoSize = true;
+            this.MinutesValueLabel.Location = new System.Drawing.Point(415, 100);
+            this.MinutesValueLabel.Name = "MinutesValueLabel";
+            this.MinutesValueLabel.Size = new System.Drawing.Size(15, 13);
+            this.MinutesValueLabel.TabIndex = 16;
+            this.MinutesValueLabel.Text = "m";
             // 
             // HoursValueLabel
             // 
@@ -265,7 +265,7 @@ namespace TimeOffsetTool
         private System.Windows.Forms.TextBox MinutesValue;
         private System.Windows.Forms.TextBox HoursValue;
         private System.Windows.Forms.TextBox DaysValue;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label MinutesValueLabel;
         private System.Windows.Forms.Label HoursValueLabel;
         private System.Windows.Forms.ToolTip ControlTips;
     }
