@@ -68,8 +68,7 @@ namespace TimeOffsetTool
         {
             try
             {
-                TimeOffsetContractGroup.Response response = new TimeOffsetContractGroup.Response();
-                response = proxy.GetSystemTimeShift();
+                TimeOffsetContractGroup.Response response = proxy.GetSystemTimeShift();
                 return response.value.Value;
             }
             catch (Exception e)
@@ -128,13 +127,11 @@ namespace TimeOffsetTool
                 currentTime = DateTime.Now;
 
                 // Retrieve the time shift from the remote server
-                TimeOffsetContractGroup.Response response = new TimeOffsetContractGroup.Response();
-
                 TimeOffsetContractGroup.Request request = new TimeOffsetContractGroup.Request();
                 request.currentDateTime = currentTime;
                 request.userDateTime = DateTimePicker.Value;
 
-                response = proxy.CalculateTimeShift(request);
+                TimeOffsetContractGroup.Response response = proxy.CalculateTimeShift(request);
                 timeShiftValue = response.value.Value;
 
                 if (response.result.Value) negativeShift = response.result.Value;
@@ -160,9 +157,7 @@ namespace TimeOffsetTool
             try
             {
                 // Create the service request group objects
-                TimeOffsetContractGroup.Response response = new TimeOffsetContractGroup.Response();
-
-                response = proxy.UpdateOffsetValue(Convert.ToInt32(timeShiftValue));
+                TimeOffsetContractGroup.Response response = proxy.UpdateOffsetValue(Convert.ToInt32(timeShiftValue));
 
                 // Notify on success
                 if (response.result.Value) DisplayUserMessage(string.Format(
