@@ -20,8 +20,7 @@ namespace SystemTime.TimeOffsetContractGroup
             }
             set
             {
-                if ((typeof(System.Nullable<int>).IsValueType
-                            && (Equals(this.valueField, value) != true)))
+                if ((Equals(this.valueField, value) != true))
                 {
                     this.valueField = value;
                     this.NotifyPropertyChanged("value");
@@ -38,8 +37,7 @@ namespace SystemTime.TimeOffsetContractGroup
             }
             set
             {
-                if ((typeof(System.Nullable<bool>).IsValueType
-                            && (Equals(this.resultField, value) != true)))
+                if ((Equals(this.resultField, value) != true))
                 {
                     this.resultField = value;
                     this.NotifyPropertyChanged("result");
@@ -76,8 +74,7 @@ namespace SystemTime.TimeOffsetContractGroup
             }
             set
             {
-                if ((typeof(System.DateTime).IsValueType
-                            && (Equals(this.userDateTimeField, value) != true)))
+                if ((Equals(this.userDateTimeField, value) != true))
                 {
                     this.userDateTimeField = value;
                     this.NotifyPropertyChanged("userDateTime");
@@ -94,8 +91,7 @@ namespace SystemTime.TimeOffsetContractGroup
             }
             set
             {
-                if ((typeof(System.DateTime).IsValueType
-                            && (Equals(this.currentDateTimeField, value) != true)))
+                if ((Equals(this.currentDateTimeField, value) != true))
                 {
                     this.currentDateTimeField = value;
                     this.NotifyPropertyChanged("currentDateTime");
